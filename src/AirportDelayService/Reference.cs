@@ -324,6 +324,21 @@ namespace AirportMapDelays.AirportDelayService {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.ServiceContractAttribute(ConfigurationName="AirportDelayService.IAirportCodeService")]
+    public interface IAirportCodeService {
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAirportCodeService/GetAirports", ReplyAction="http://tempuri.org/IAirportCodeService/GetAirportsResponse")]
+        System.IAsyncResult BeginGetAirports(System.AsyncCallback callback, object asyncState);
+        
+        System.Collections.ObjectModel.ObservableCollection<AirportInfo> EndGetAirports(System.IAsyncResult result);
+        
+        [System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IAirportCodeService/GetFlightDelayFeed", ReplyAction="http://tempuri.org/IAirportCodeService/GetFlightDelayFeedResponse")]
+        System.IAsyncResult BeginGetFlightDelayFeed(string airportCode, System.AsyncCallback callback, object asyncState);
+        
+        System.Collections.ObjectModel.ObservableCollection<FlightDelayFeed> EndGetFlightDelayFeed(System.IAsyncResult result);
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public partial class GetAirportsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         
@@ -357,6 +372,87 @@ namespace AirportMapDelays.AirportDelayService {
             get {
                 this.RaiseExceptionIfNecessary();
                 return ((System.Collections.ObjectModel.ObservableCollection<FlightDelayFeed>)(this.results[0]));
+            }
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class AirportCodeServiceClient : System.ServiceModel.ClientBase<IAirportCodeService> {
+        
+        public AirportCodeServiceClient() {
+        }
+        
+        public event System.EventHandler<GetAirportsCompletedEventArgs> GetAirportsCompleted;
+        
+        public event System.EventHandler<GetFlightDelayFeedCompletedEventArgs> GetFlightDelayFeedCompleted;
+        
+        private System.IAsyncResult OnBeginGetAirports(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginGetAirports(callback, asyncState);
+        }
+        
+        private object[] OnEndGetAirports(System.IAsyncResult result) {
+            return new object[] {
+                    base.Channel.EndGetAirports(result)};
+        }
+        
+        private void OnGetAirportsCompleted(object state) {
+            if ((this.GetAirportsCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.GetAirportsCompleted(this, new GetAirportsCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void GetAirportsAsync() {
+            base.InvokeAsync(this.OnBeginGetAirports, null, this.OnEndGetAirports, this.OnGetAirportsCompleted, null);
+        }
+        
+        private System.IAsyncResult OnBeginGetFlightDelayFeed(object[] inValues, System.AsyncCallback callback, object asyncState) {
+            return base.Channel.BeginGetFlightDelayFeed(((string)(inValues[0])), callback, asyncState);
+        }
+        
+        private object[] OnEndGetFlightDelayFeed(System.IAsyncResult result) {
+            return new object[] {
+                    base.Channel.EndGetFlightDelayFeed(result)};
+        }
+        
+        private void OnGetFlightDelayFeedCompleted(object state) {
+            if ((this.GetFlightDelayFeedCompleted != null)) {
+                InvokeAsyncCompletedEventArgs e = ((InvokeAsyncCompletedEventArgs)(state));
+                this.GetFlightDelayFeedCompleted(this, new GetFlightDelayFeedCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+            }
+        }
+        
+        public void GetFlightDelayFeedAsync(string airportCode) {
+            base.InvokeAsync(this.OnBeginGetFlightDelayFeed, new object[] {
+                        airportCode}, this.OnEndGetFlightDelayFeed, this.OnGetFlightDelayFeedCompleted, null);
+        }
+        
+        protected override IAirportCodeService CreateChannel() {
+            return new AirportCodeServiceClientChannel(this);
+        }
+        
+        private class AirportCodeServiceClientChannel : ChannelBase<IAirportCodeService>, IAirportCodeService {
+            
+            public AirportCodeServiceClientChannel(System.ServiceModel.ClientBase<IAirportCodeService> client) : 
+                    base(client) {
+            }
+            
+            public System.IAsyncResult BeginGetAirports(System.AsyncCallback callback, object asyncState) {
+                return base.BeginInvoke("GetAirports", new object[0], callback, asyncState);
+            }
+            
+            public System.Collections.ObjectModel.ObservableCollection<AirportInfo> EndGetAirports(System.IAsyncResult result) {
+                return ((System.Collections.ObjectModel.ObservableCollection<AirportInfo>)(base.EndInvoke("GetAirports", new object[0], result)));
+            }
+            
+            public System.IAsyncResult BeginGetFlightDelayFeed(string airportCode, System.AsyncCallback callback, object asyncState) {
+                return base.BeginInvoke("GetFlightDelayFeed", new object[] {
+                            airportCode}, callback, asyncState);
+            }
+            
+            public System.Collections.ObjectModel.ObservableCollection<FlightDelayFeed> EndGetFlightDelayFeed(System.IAsyncResult result) {
+                return ((System.Collections.ObjectModel.ObservableCollection<FlightDelayFeed>)(base.EndInvoke("GetFlightDelayFeed", new object[0], result)));
             }
         }
     }
