@@ -31,17 +31,22 @@ namespace AirportMapDelays.Tests
             return host;
         }
 
+        // Calls GetAirportsAsync as MainPage does and gives the Completed event's arguments.
+        static Task<GetAirportsCompletedEventArgs> GetAirports()
+        {
+            AirportCodeServiceClient airportService = new AirportCodeServiceClient();
+            TaskCompletionSource<GetAirportsCompletedEventArgs> done = new TaskCompletionSource<GetAirportsCompletedEventArgs>();
+            airportService.GetAirportsCompleted += (sender, e) => done.SetResult(e);
+            airportService.GetAirportsAsync();
+            return done.Task;
+        }
+
         [Fact]
         public async Task GetAirportsAsync_GivesTheServiceAirports()
         {
             using (StartService())
             {
-                AirportCodeServiceClient airportService = new AirportCodeServiceClient();
-                TaskCompletionSource<GetAirportsCompletedEventArgs> done = new TaskCompletionSource<GetAirportsCompletedEventArgs>();
-                airportService.GetAirportsCompleted += (sender, e) => done.SetResult(e);
-                airportService.GetAirportsAsync();
-
-                AirportInfo[] airports = (await done.Task).Result.ToArray();
+                AirportInfo[] airports = (await GetAirports()).Result.ToArray();
                 Assert.Equal(new[] { "BOS", "SEA" }, airports.Select(a => a.AirportCode));
                 Assert.Equal("Seattle-Tacoma", airports[1].AirportName);
                 Assert.Equal(new[] { 31, 61 }, airports.Select(a => a.DelayTime));
@@ -72,12 +77,7 @@ namespace AirportMapDelays.Tests
         [Fact]
         public async Task Result_ThrowsWhenNoServiceAnswers()
         {
-            AirportCodeServiceClient airportService = new AirportCodeServiceClient();
-            TaskCompletionSource<GetAirportsCompletedEventArgs> done = new TaskCompletionSource<GetAirportsCompletedEventArgs>();
-            airportService.GetAirportsCompleted += (sender, e) => done.SetResult(e);
-            airportService.GetAirportsAsync();
-
-            GetAirportsCompletedEventArgs completed = await done.Task;
+            GetAirportsCompletedEventArgs completed = await GetAirports();
             Assert.Throws<TargetInvocationException>(() => completed.Result);
         }
     }
