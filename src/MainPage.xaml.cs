@@ -12,6 +12,8 @@ namespace AirportMapDelays
 {
     public partial class MainPage : UserControl
     {
+        // the client of the flight delay request for the last clicked pin
+        AirportCodeServiceClient flightDelayService;
 
         public MainPage()
         {
@@ -50,6 +52,10 @@ namespace AirportMapDelays
 
         void airportService_GetAirportsCompleted(object sender, GetAirportsCompletedEventArgs e)
         {
+            // a failed refresh keeps the old pins
+            if (e.Error != null)
+                return;
+
             // remove all pins, keeping the first child of the Map
             while (BingMap.Children.Count > 1)
             {
@@ -58,8 +64,6 @@ namespace AirportMapDelays
 
             Pushpin pin;
 
-            // Reading Result rethrows any service error, so a failed refresh throws here after the
-            // old pins were already removed.
             foreach (var item in e.Result)
             {
                 // create a Pushpin
@@ -117,6 +121,7 @@ namespace AirportMapDelays
 
             // get the flights for the selected Airport
             AirportCodeServiceClient airportService = new AirportCodeServiceClient();
+            flightDelayService = airportService;
             
             airportService.GetFlightDelayFeedCompleted += 
                 new EventHandler<GetFlightDelayFeedCompletedEventArgs>(airportService_GetFlightDelayFeedCompleted);
@@ -128,7 +133,10 @@ namespace AirportMapDelays
 
         void airportService_GetFlightDelayFeedCompleted(object sender, GetFlightDelayFeedCompletedEventArgs e)
         {
-            
+            // only the request of the last clicked pin fills the panel, and a failed one leaves it hidden
+            if (sender != flightDelayService || e.Error != null)
+                return;
+
             dtgrd_DelayFeed.ItemsSource = e.Result;
 
             // The state is changed only after ItemsSource is set, so the panel appears already
