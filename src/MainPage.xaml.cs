@@ -120,13 +120,12 @@ namespace AirportMapDelays
             AirportInfo airport = pin.DataContext as AirportInfo;
 
             // get the flights for the selected Airport
-            AirportCodeServiceClient airportService = new AirportCodeServiceClient();
-            flightDelayService = airportService;
+            flightDelayService = new AirportCodeServiceClient();
             
-            airportService.GetFlightDelayFeedCompleted += 
+            flightDelayService.GetFlightDelayFeedCompleted += 
                 new EventHandler<GetFlightDelayFeedCompletedEventArgs>(airportService_GetFlightDelayFeedCompleted);
             // call the service async
-            airportService.GetFlightDelayFeedAsync(airport.AirportCode);
+            flightDelayService.GetFlightDelayFeedAsync(airport.AirportCode);
 
             tbk_Airport.Text = airport.AirportName + " (" + airport.AirportCode + ") ";
         }
